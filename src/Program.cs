@@ -23,14 +23,14 @@ namespace Name_Formater {
 
         private static void Format_Picture(string sourceDirectory, string destDirectory) {
             foreach (var file in Directory.GetFiles(sourceDirectory)) {
-                var segmented = file.Split('\\');
-                // Only the last backslash-separated segment is kept, so the name excludes the
+                var segmented = file.Split(Path.DirectorySeparatorChar);
+                // Only the last path segment is kept, so the name excludes the
                 // folder path. Example: "C:\in\my-icon 2.png" becomes "my_icon_2.png".
                 var fileName = segmented[segmented.Length - 1].Replace('-', '_').Replace(' ', '_');
 
                 // File.Copy without an overwrite flag throws if the destination file already
                 // exists, including when two names map to the same underscored form.
-                File.Copy(file, destDirectory + "\\" + fileName);
+                File.Copy(file, Path.Combine(destDirectory, fileName));
 
                 Console.WriteLine("Copied " + file + " to " + destDirectory);
             }
