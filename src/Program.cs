@@ -22,6 +22,11 @@ namespace Name_Formater {
         }
 
         private static void Format_Picture(string sourceDirectory, string destDirectory) {
+            if (!Directory.Exists(sourceDirectory)) {
+                Console.WriteLine("Source directory not found: " + sourceDirectory);
+                return;
+            }
+
             foreach (var file in Directory.GetFiles(sourceDirectory)) {
                 var segmented = file.Split(Path.DirectorySeparatorChar);
                 // Only the last path segment is kept, so the name excludes the
@@ -29,8 +34,14 @@ namespace Name_Formater {
                 var fileName = segmented[segmented.Length - 1].Replace('-', '_').Replace(' ', '_');
 
                 // File.Copy without an overwrite flag throws if the destination file already
-                // exists, including when two names map to the same underscored form.
-                File.Copy(file, Path.Combine(destDirectory, fileName));
+                // exists, including when two names map to the same underscored form; that file
+                // is then kept, and this one is skipped.
+                try {
+                    File.Copy(file, Path.Combine(destDirectory, fileName));
+                } catch (IOException e) {
+                    Console.WriteLine("Skipped " + file + ": " + e.Message);
+                    continue;
+                }
 
                 Console.WriteLine("Copied " + file + " to " + destDirectory);
             }

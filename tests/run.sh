@@ -16,10 +16,11 @@ check "two folders, Y then N" "$(run "$t/in-1 a" "$t/out1" Y "$t/in2" "$t/out2" 
 my_icon_2.png=1 plain.png=2 x_y.txt=3 "
 
 mkdir -p "$t/in3" "$t/out3"
-printf new > "$t/in3/a-b"; printf old > "$t/out3/a_b"
-check "a name already in the destination stops the run" "$(run "$t/in3" "$t/out3" N || echo stopped; cat "$t/out3/a_b")" \
-    "stopped
-old"
+printf new > "$t/in3/a-b"; printf c > "$t/in3/c"; printf old > "$t/out3/a_b"
+check "a missing source or a name already in the destination is reported, the run goes on" \
+    "$(run "$t/nowhere" "$t/out3" Y "$t/in3" "$t/out3" N && echo ok; listing "$t/out3")" \
+    "ok
+a_b=old c=c "
 
 echo "$pass passed, $fail failed"
 [ "$fail" -eq 0 ]
